@@ -1,6 +1,4 @@
 using Menu.Remix.MixedUI;
-using Expedition;
-using UnityEngine;
 
 namespace Complete_Passages;
 

@@ -1,7 +1,5 @@
 using BepInEx;
 using System.Security.Permissions;
-using static SlugcatStats;
-using Expedition;
 
 [assembly: SecurityPermission(SecurityAction.RequestMinimum, UnmanagedCode = true)]
 namespace Complete_Passages;
@@ -28,4 +26,30 @@ public partial class CPMain : BaseUnityPlugin
         orig(self);        
         MachineConnector.SetRegisteredOI(PLUGIN_GUID, CPConfig.instance); 
     }
+
+	private void ProgressHookCycleCompleted(On.WinState.orig_CycleCompleted orig, WinState self, RainWorldGame game)
+	{
+		orig(self, game);
+		foreach (string name in WinState.EndgameID.values.entries)
+		{
+			switch (self.GetTracker(new WinState.EndgameID(name), CPConfig.allwaysCompleteAll.Value))
+			{
+				case WinState.IntegerTracker t:
+					t.progress = t.max;
+					break;
+				case WinState.FloatTracker t:
+					t.progress = t.max;
+					break;
+				case WinState.BoolArrayTracker t:
+					for (int i = 0; i < t.progress.Length; i++) t.progress[i] = true;
+					break;
+				case WinState.ListTracker t:
+					for (int i = 0; i < t.totItemsToWin; i++) t.AddItemToList(i);
+					break;
+				case WinState.GourFeastTracker t when CPConfig.completegourquest.Value:
+					for (int i = 0; i < t.progress.Length; i++) t.progress[i] = t.currentCycleProgress[i] = 1;
+					break;
+			}
+		}
+	}
 }
