@@ -22,7 +22,7 @@ public class CPConfig : OptionInterface
 	public override void Initialize()
 	{
 		base.Initialize();
-		this.Tabs = new OpTab[2];
+		this.Tabs = new OpTab[1];
 		this.Tabs[0] = new OpTab(this, "Option");
 		this.Tabs[0].AddItems(new UIelement[]
 		{

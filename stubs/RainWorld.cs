@@ -63,7 +63,7 @@ public class WinState
 	public class ListTracker : EndgameTracker { public List<int> myList = []; public int totItemsToWin = 3; public void AddItemToList(int item) => myList.Add(item); }
 	public class GourFeastTracker : EndgameTracker { public int[] progress = new int[3], currentCycleProgress = new int[3]; }
 
-	// dynamic, so that the JSON shows each tracker's own fields.
+	// dynamic: JSON shows each tracker's fields.
 	public Dictionary<string, dynamic> trackers = [];
 	public EndgameTracker GetTracker(EndgameID id, bool addIfMissing)
 	{
@@ -80,6 +80,7 @@ public class RainWorld
 		new Complete_Passages.CPMain().OnEnable();
 		On.RainWorld.OnModsInit(self => { }, new RainWorld());
 		MachineConnector.registered.Initialize();
+		foreach (var t in MachineConnector.registered.Tabs) t.ToString();
 		var save = new WinState();
 		foreach (var name in args) save.GetTracker(new(name), true);
 		On.WinState.CycleCompleted((self, game) => { }, save, new RainWorldGame());
